@@ -7,7 +7,6 @@ using HealthyPlusCore.Models.DeviceSection;
 using HealthyPlusCore.Models.MedicalOperationSection;
 using HealthyPlusCore.Models.MedicalOperationSection.AntenatalSection;
 using HealthyPlusCore.Models.MedicalOperationSection.CosmeticSection;
-using HealthyPlusCore.Models.MedicalOperationSection.DeliverySection;
 using HealthyPlusCore.Models.MedicalOperationSection.InfertilitySection;
 using HealthyPlusCore.Models.MedicalOperationSection.InfertilitySection.Lookup;
 using HealthyPlusCore.Models.OperationSection;
@@ -23,7 +22,6 @@ using System.Linq;
 using DoctorModel.DrugSection;
 using DoctorModel.MedicalOperationSection.PrescriptionSection;
 using DoctorModel.MedicineSection;
-using HealthyPlusCore.Models.MedicalOperationSection.CosmeticSection.Lookup;
 using HealthyPlusModel.ClinicSection;
 using HealthyPlusModel.MedicalOperationSection;
 using HealthyPlusModel.MedicalOperationSection.AntenatalSection;
@@ -73,6 +71,7 @@ namespace DoctorServer.Middlewares
               .ReverseMap();
 
             CreateMap<HealthyPlusCore.Models.MedicalOperationSection.CosmeticSection.MP_LaserViewModel, HealthyPlusModel.MedicalOperationSection.CosmeticSection.MP_Laser>().ReverseMap();
+            CreateMap<MP_LaserPageModel, MP_Laser>().ReverseMap();
             CreateMap<HealthyPlusCore.Models.MedicalOperationSection.CosmeticSection.MP_CosmeticProcedureViewModel, HealthyPlusModel.MedicalOperationSection.CosmeticSection.MP_CosmeticProcedure>().ReverseMap();
             CreateMap<DoctorModel.MedicalOperationSection.CosmeticSection.Lookup.MP_CosmeticProcedureTypeViewModel, HealthyPlusModel.MedicalOperationSection.CosmeticSection.Lookup.MP_CosmeticProcedureType>().ReverseMap();
             CreateMap<HealthyPlusCore.Models.MedicalOperationSection.CosmeticSection.CosmeticProcedureFollowupViewModel, HealthyPlusModel.MedicalOperationSection.CosmeticSection.MP_CosmeticProcedureFollowup>().ReverseMap();

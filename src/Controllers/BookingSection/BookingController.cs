@@ -1,5 +1,5 @@
 using DoctorService.BookingSection;
-using DraleTecCore.Models.BookingSection;
+using HealthyPlusCore.Models.BookingSection;
 using Microsoft.AspNetCore.Mvc;
 
 namespace DoctorServer.Controllers.BookingSection;

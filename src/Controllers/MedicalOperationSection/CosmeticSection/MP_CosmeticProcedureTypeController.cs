@@ -1,6 +1,6 @@
 using DoctorModel.MedicalOperationSection.CosmeticSection.Lookup;
 using DoctorService.MedicalOperationSection.CosmeticSection;
-using DraleTecModel.MedicalOperationSection.CosmeticSection.Lookup;
+using HealthyPlusModel.MedicalOperationSection.CosmeticSection.Lookup;
 
 namespace DoctorServer.Controllers.MedicalOperationSection.CosmeticSection
 {

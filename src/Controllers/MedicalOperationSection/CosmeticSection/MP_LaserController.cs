@@ -1,6 +1,5 @@
-using DoctorModel.Base;
 using DoctorService.MedicalOperationSection.CosmeticSection;
-using DraleTecCore.Models.MedicalOperationSection.CosmeticSection;
+using HealthyPlusCore.Models.MedicalOperationSection.CosmeticSection;
 using Microsoft.AspNetCore.Mvc;
 
 namespace DoctorServer.Controllers.MedicalOperationSection.CosmeticSection

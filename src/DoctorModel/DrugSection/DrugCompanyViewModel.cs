@@ -1,0 +1,7 @@
+namespace DoctorModel.DrugSection;
+
+public class DrugCompanyViewModel
+{
+    public int Id { get; set; }
+    public string Name { get; set; }
+}

@@ -1,0 +1,7 @@
+using HealthyPlusCore.Models.MedicalOperationSection;
+
+namespace DoctorModel.MedicalOperationSection.DietSection;
+
+// Mapped by MappingProfile; no job uses them yet.
+public class MP_DietHistoryViewModel : MedicalOperationPageModel<MP_DietHistoryFollowupViewModel> { }
+public class MP_DietHistoryFollowupViewModel { }

@@ -1,0 +1,7 @@
+namespace DoctorService.ClinicSection;
+
+// Registered by AddDIService; no job calls them yet, so they hold no member.
+public interface IClinicService { }
+public class ClinicService : IClinicService { }
+public interface IClinicBranchService { }
+public class ClinicBranchService : IClinicBranchService { }

@@ -1,0 +1,7 @@
+namespace DoctorService.MedicineSection;
+
+// Registered by AddDIService; no job calls them yet, so they hold no member.
+public interface IMedicineService { }
+public class MedicineService : IMedicineService { }
+public interface IMedicineDoseService { }
+public class MedicineDoseService : IMedicineDoseService { }

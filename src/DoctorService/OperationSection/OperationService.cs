@@ -1,0 +1,7 @@
+namespace DoctorService.OperationSection;
+
+// Registered by AddDIService; no job calls them yet, so they hold no member.
+public interface IOperationService { }
+public class OperationService : IOperationService { }
+public interface IOperationCategoryService { }
+public class OperationCategoryService : IOperationCategoryService { }

@@ -1,0 +1,7 @@
+namespace HealthyPlusCommonHelper.MedicalOperationSection;
+
+// Registered by AddDIService; no job calls them yet, so they hold no member.
+public interface IMedicalOperationCommonHelper { }
+public class MedicalOperationCommonHelper : IMedicalOperationCommonHelper { }
+public interface IClinicalNoteAiParser { }
+public class ClinicalNoteAiParser : IClinicalNoteAiParser { }

@@ -1,0 +1,7 @@
+namespace HealthyPlusCommonHelper.PatientSection;
+
+// Registered by AddDIService; no job calls them yet, so they hold no member.
+public interface IPatientFileCommonHelper { }
+public class PatientFileCommonHelper : IPatientFileCommonHelper { }
+public interface IPatientCommonHelper { }
+public class PatientCommonHelper : IPatientCommonHelper { }

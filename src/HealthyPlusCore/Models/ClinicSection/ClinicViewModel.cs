@@ -1,0 +1,5 @@
+namespace HealthyPlusCore.Models.ClinicSection;
+
+// Mapped by MappingProfile; no job uses them yet.
+public class ClinicViewModel { }
+public class ClinicBranchViewModel { }

@@ -1,0 +1,8 @@
+using HealthyPlusModel.Interface;
+
+namespace HealthyPlusModel.DeviceSection;
+
+public class Device : ClinicEntity
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,8 @@
+using HealthyPlusModel.Interface;
+
+namespace HealthyPlusModel.DrugSection;
+
+public class DrugCompany : ClinicEntity
+{
+    public string Name { get; set; }
+}

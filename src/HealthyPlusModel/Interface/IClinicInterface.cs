@@ -1,0 +1,32 @@
+namespace HealthyPlusModel.Interface;
+
+/// <summary>A record owned by one clinic; the services set ClinicId from the token.</summary>
+public interface IClinicInterface
+{
+    int ClinicId { get; set; }
+}
+
+/// <summary>A record that keeps who created and last changed it; the services set these from the token.</summary>
+public interface IUserOperationInterface
+{
+    string CreatedId { get; set; }
+    DateTime CreatedDate { get; set; }
+    string ModifiedId { get; set; }
+    DateTime? ModifiedDate { get; set; }
+}
+
+/// <summary>A stored record of one clinic.</summary>
+public class ClinicEntity : IClinicInterface
+{
+    public int Id { get; set; }
+    public int ClinicId { get; set; }
+}
+
+/// <summary>A stored record of one clinic and one user.</summary>
+public class UserOperationEntity : ClinicEntity, IUserOperationInterface
+{
+    public string CreatedId { get; set; }
+    public DateTime CreatedDate { get; set; }
+    public string ModifiedId { get; set; }
+    public DateTime? ModifiedDate { get; set; }
+}

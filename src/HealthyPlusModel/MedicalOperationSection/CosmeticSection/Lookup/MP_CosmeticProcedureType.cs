@@ -1,0 +1,8 @@
+using HealthyPlusModel.Interface;
+
+namespace HealthyPlusModel.MedicalOperationSection.CosmeticSection.Lookup;
+
+public class MP_CosmeticProcedureType : UserOperationEntity
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,4 @@
+namespace HealthyPlusModel.MedicalOperationSection.PrescriptionSection;
+
+// Mapped by MappingProfile; no job stores it yet.
+public class Prescription { }

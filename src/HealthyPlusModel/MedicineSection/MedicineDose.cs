@@ -1,0 +1,4 @@
+namespace HealthyPlusModel.MedicineSection;
+
+// Mapped by MappingProfile; no job stores it yet.
+public class MedicineDose { }

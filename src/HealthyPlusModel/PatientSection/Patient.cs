@@ -1,0 +1,12 @@
+using HealthyPlusModel.Interface;
+
+namespace HealthyPlusModel.PatientSection;
+
+public class Patient : ClinicEntity
+{
+    public string Name { get; set; }
+    public string Phone { get; set; }
+}
+
+// Mapped by MappingProfile; no job stores it yet.
+public class PatientFile { }
