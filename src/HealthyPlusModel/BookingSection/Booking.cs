@@ -1,5 +1,3 @@
-using HealthyPlusModel.Interface;
-
 namespace HealthyPlusModel.BookingSection;
 
 public class Booking : ClinicEntity

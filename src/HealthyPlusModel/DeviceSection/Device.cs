@@ -1,5 +1,3 @@
-using HealthyPlusModel.Interface;
-
 namespace HealthyPlusModel.DeviceSection;
 
 public class Device : ClinicEntity

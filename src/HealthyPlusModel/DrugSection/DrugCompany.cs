@@ -1,5 +1,3 @@
-using HealthyPlusModel.Interface;
-
 namespace HealthyPlusModel.DrugSection;
 
 public class DrugCompany : ClinicEntity

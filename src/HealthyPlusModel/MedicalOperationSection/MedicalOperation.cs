@@ -1,5 +1,3 @@
-using HealthyPlusModel.Interface;
-
 namespace HealthyPlusModel.MedicalOperationSection;
 
 public class MedicalOperation : UserOperationEntity

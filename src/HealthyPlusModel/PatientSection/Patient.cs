@@ -1,5 +1,3 @@
-using HealthyPlusModel.Interface;
-
 namespace HealthyPlusModel.PatientSection;
 
 public class Patient : ClinicEntity

@@ -1,5 +1,3 @@
-using HealthyPlusModel.Interface;
-
 namespace HealthyPlusModel.StockTransactionSection;
 
 public class StockConsumption : UserOperationEntity

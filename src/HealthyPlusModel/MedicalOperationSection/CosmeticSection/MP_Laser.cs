@@ -1,5 +1,3 @@
-using HealthyPlusModel.Interface;
-
 namespace HealthyPlusModel.MedicalOperationSection.CosmeticSection;
 
 public class MP_Laser : UserOperationEntity

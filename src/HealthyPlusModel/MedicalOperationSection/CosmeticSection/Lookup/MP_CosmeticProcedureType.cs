@@ -1,5 +1,3 @@
-using HealthyPlusModel.Interface;
-
 namespace HealthyPlusModel.MedicalOperationSection.CosmeticSection.Lookup;
 
 public class MP_CosmeticProcedureType : UserOperationEntity
