@@ -23,15 +23,18 @@ public class BaseBusinessService<T1, T2>(ClinicDbContext db, IMapper mapper) : I
 {
     protected readonly IMapper mapper = mapper;
 
+    private IQueryable<T1> Records(int clinicId, string userId) =>
+        db.Set<T1>().Where(x => x.ClinicId == clinicId && x.CreatedId == userId);
+
     /// <summary>The caller's record with this id, or null.</summary>
     protected async Task<T1> Find(int id, int clinicId, string userId)
     {
-        return await db.Set<T1>().FirstOrDefaultAsync(x => x.Id == id && x.ClinicId == clinicId && x.CreatedId == userId);
+        return await Records(clinicId, userId).FirstOrDefaultAsync(x => x.Id == id);
     }
 
     public async Task<List<T2>> GetAll(int clinicId, string userId)
     {
-        var list = await db.Set<T1>().Where(x => x.ClinicId == clinicId && x.CreatedId == userId).OrderBy(x => x.Id).ToListAsync();
+        var list = await Records(clinicId, userId).OrderBy(x => x.Id).ToListAsync();
         return mapper.Map<List<T2>>(list);
     }
 
