@@ -32,7 +32,6 @@ using HealthyPlusModel.MedicalOperationSection.InfertilitySection;
 using HealthyPlusModel.MedicalOperationSection.InfertilitySection.Lookup;
 using HealthyPlusModel.MedicalOperationSection.PrescriptionSection;
 using HealthyPlusModel.MedicineSection;
-using AutoMapper;
 using DoctorModel.MedicalOperationSection.DietSection;
 namespace DoctorServer.Middlewares
 {
