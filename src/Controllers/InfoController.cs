@@ -11,10 +11,10 @@ namespace DoctorServer.Controllers
     [ApiController]
     public class InfoController : ControllerBase
     {
-        private readonly Microsoft.Extensions.Configuration.IConfiguration di;
-        public InfoController(Microsoft.Extensions.Configuration.IConfiguration configuration)
+        private readonly IConfiguration _configuration;
+        public InfoController(IConfiguration configuration)
         {
-            di = configuration;
+            _configuration = configuration;
         }
 
         #region Actions
@@ -26,17 +26,16 @@ namespace DoctorServer.Controllers
         [AllowAnonymous]
         public IActionResult GetDetails()
         {
-            string c = di.GetConnectionString("ClinicConnection");
+            string connectionString = _configuration.GetConnectionString("ClinicConnection");
 
             // The builder throws on a malformed connection string. Only the catalog name is read,
             // so no other connection string key is returned.
-            SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder(c);
-            string s = sb.InitialCatalog;
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(connectionString);
 
             // Unset environment variables come back as null and are serialized as null.
             return Ok(new
             {
-                Database = s,
+                Database = builder.InitialCatalog,
                 AppPoolId = Environment.GetEnvironmentVariable("APP_POOL_ID"),
                 MachineName = Environment.GetEnvironmentVariable("COMPUTERNAME")
             });
