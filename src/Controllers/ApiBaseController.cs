@@ -30,9 +30,9 @@ public class ApiBaseController : ControllerBase
 
     private string GetDoctorUserId()
     {
-        // Holds the claim value, not a success flag; null or empty throws.
-        var isSuccess = User.FindFirst(ClaimTypes.NameIdentifier)?.Value;
-        if (!string.IsNullOrEmpty(isSuccess)) return isSuccess;
+        // A missing or empty claim throws.
+        var doctorUserId = User.FindFirst(ClaimTypes.NameIdentifier)?.Value;
+        if (!string.IsNullOrEmpty(doctorUserId)) return doctorUserId;
         throw new Exception("Error In Read DoctorUserId From Token");
     }
     #endregion
