@@ -6,10 +6,10 @@ namespace DoctorServer.Controllers.MedicalOperationSection.CosmeticSection
 {
     public class MP_LaserController : ApiBaseController
     {
-        IMP_LaserService eg;
+        IMP_LaserService _service;
         public MP_LaserController(IMP_LaserService service)
         {
-            eg = service;
+            _service = service;
         }
         #region العمليات
         [HttpGet]
@@ -18,7 +18,7 @@ namespace DoctorServer.Controllers.MedicalOperationSection.CosmeticSection
         {
             // Every lookup passes ClinicId and DoctorUserId, so a record from another clinic or
             // doctor comes back null.
-            var res = await eg.View(id, ClinicId, DoctorUserId);
+            var res = await _service.View(id, ClinicId, DoctorUserId);
             // A null result here answers 400, unlike getbyid, which answers 404 for the same null.
             if (res == null)
             {
@@ -37,7 +37,7 @@ namespace DoctorServer.Controllers.MedicalOperationSection.CosmeticSection
         {
 
 
-            var res = await eg.GetById(id, ClinicId, DoctorUserId);
+            var res = await _service.GetById(id, ClinicId, DoctorUserId);
             if (res == null)
             {
                 return NotFound();
@@ -54,7 +54,7 @@ namespace DoctorServer.Controllers.MedicalOperationSection.CosmeticSection
 
 
             // A null result from the service is treated as a rejected insert.
-            var res = await eg.Insert(model, ClinicId, DoctorUserId);
+            var res = await _service.Insert(model, ClinicId, DoctorUserId);
             if (res == null)
             {
                 return BadRequest();
@@ -67,7 +67,7 @@ namespace DoctorServer.Controllers.MedicalOperationSection.CosmeticSection
         public async Task<IActionResult> Edit(MP_LaserPageModel model)
         {
 
-            var res = await eg.Edit(model, ClinicId, DoctorUserId);
+            var res = await _service.Edit(model, ClinicId, DoctorUserId);
             if (res == null)
             {
                 return BadRequest();
@@ -84,7 +84,7 @@ namespace DoctorServer.Controllers.MedicalOperationSection.CosmeticSection
         public async Task<IActionResult> Delete(int id)
         {
 
-            var res = await eg.Delete(id, ClinicId, DoctorUserId);
+            var res = await _service.Delete(id, ClinicId, DoctorUserId);
             // Delete reports only success or failure, so the client receives no body either way.
             if (!res)
             {
