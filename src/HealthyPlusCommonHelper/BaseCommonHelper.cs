@@ -1,5 +1,5 @@
 namespace HealthyPlusCommonHelper;
 
-// Registered by AddDIService; no job calls it yet, so it holds no member.
+// Registered by AddDIService; no endpoint calls it yet, so it holds no member.
 public interface IBaseCommonHelper { }
 public class BaseCommonHelper : IBaseCommonHelper { }

@@ -1,6 +1,6 @@
 namespace DoctorService.MedicineSection;
 
-// Registered by AddDIService; no job calls them yet, so they hold no member.
+// Registered by AddDIService; no endpoint calls them yet, so they hold no member.
 public interface IMedicineService { }
 public class MedicineService : IMedicineService { }
 public interface IMedicineDoseService { }

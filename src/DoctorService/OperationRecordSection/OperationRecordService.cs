@@ -1,5 +1,5 @@
 namespace DoctorService.OperationRecordSection;
 
-// Registered by AddDIService; no job calls it yet, so it holds no member.
+// Registered by AddDIService; no endpoint calls it yet, so it holds no member.
 public interface IOperationRecordService { }
 public class OperationRecordService : IOperationRecordService { }

@@ -1,6 +1,6 @@
 namespace DoctorService.OperationSection;
 
-// Registered by AddDIService; no job calls them yet, so they hold no member.
+// Registered by AddDIService; no endpoint calls them yet, so they hold no member.
 public interface IOperationService { }
 public class OperationService : IOperationService { }
 public interface IOperationCategoryService { }

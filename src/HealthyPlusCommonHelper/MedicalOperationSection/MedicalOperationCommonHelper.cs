@@ -1,6 +1,6 @@
 namespace HealthyPlusCommonHelper.MedicalOperationSection;
 
-// Registered by AddDIService; no job calls them yet, so they hold no member.
+// Registered by AddDIService; no endpoint calls them yet, so they hold no member.
 public interface IMedicalOperationCommonHelper { }
 public class MedicalOperationCommonHelper : IMedicalOperationCommonHelper { }
 public interface IClinicalNoteAiParser { }

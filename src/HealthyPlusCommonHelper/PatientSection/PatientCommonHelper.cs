@@ -1,6 +1,6 @@
 namespace HealthyPlusCommonHelper.PatientSection;
 
-// Registered by AddDIService; no job calls them yet, so they hold no member.
+// Registered by AddDIService; no endpoint calls them yet, so they hold no member.
 public interface IPatientFileCommonHelper { }
 public class PatientFileCommonHelper : IPatientFileCommonHelper { }
 public interface IPatientCommonHelper { }

@@ -1,5 +1,5 @@
 namespace HealthyPlusModel.ClinicSection;
 
-// Mapped by MappingProfile; no job stores them yet.
+// Mapped by MappingProfile; no endpoint stores them yet.
 public class Clinic { }
 public class ClinicBranch { }

@@ -7,12 +7,12 @@ public class MedicalOperation : UserOperationEntity
     public DateTime OperationDate { get; set; }
 }
 
-// Mapped by MappingProfile; no job stores it yet.
+// Mapped by MappingProfile; no endpoint stores it yet.
 public class MedicalOperationType { }
 
 /// <summary>
 /// The fields that MappingProfile keeps out of client input for a sheet that belongs to a medical
-/// operation. No job stores such a sheet yet.
+/// operation. No endpoint stores such a sheet yet.
 /// </summary>
 public class MedicalOperationSheet : UserOperationEntity
 {

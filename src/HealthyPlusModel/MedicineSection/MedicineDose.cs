@@ -1,4 +1,4 @@
 namespace HealthyPlusModel.MedicineSection;
 
-// Mapped by MappingProfile; no job stores it yet.
+// Mapped by MappingProfile; no endpoint stores it yet.
 public class MedicineDose { }

@@ -1,5 +1,5 @@
 namespace HealthyPlusModel.OperationSection;
 
-// Mapped by MappingProfile; no job stores them yet.
+// Mapped by MappingProfile; no endpoint stores them yet.
 public class Operation { }
 public class OperationCategory { }

@@ -6,5 +6,5 @@ public class Patient : ClinicEntity
     public string Phone { get; set; }
 }
 
-// Mapped by MappingProfile; no job stores it yet.
+// Mapped by MappingProfile; no endpoint stores it yet.
 public class PatientFile { }

@@ -1,4 +1,4 @@
 namespace DoctorModel.MedicalOperationSection.PrescriptionSection;
 
-// Mapped by MappingProfile; no job uses it yet.
+// Mapped by MappingProfile; no endpoint uses it yet.
 public class PrescriptionViewModel { }

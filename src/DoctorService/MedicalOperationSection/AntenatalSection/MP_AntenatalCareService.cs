@@ -1,5 +1,5 @@
 namespace DoctorService.MedicalOperationSection.AntenatalSection;
 
-// Registered by AddDIService; no job calls it yet, so it holds no member.
+// Registered by AddDIService; no endpoint calls it yet, so it holds no member.
 public interface IMP_AntenatalCareService { }
 public class MP_AntenatalCareService : IMP_AntenatalCareService { }

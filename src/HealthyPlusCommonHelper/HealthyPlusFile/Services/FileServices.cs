@@ -1,6 +1,6 @@
 namespace HealthyPlusCommonHelper.HealthyPlusFile.Services;
 
-// Registered by AddDIService; no job calls them yet, so they hold no member.
+// Registered by AddDIService; no endpoint calls them yet, so they hold no member.
 public interface IAwsService { }
 public class AwsService : IAwsService { }
 public interface IAzureService { }

@@ -2,13 +2,13 @@ using HealthyPlusCore.Models.PatientSection;
 
 namespace HealthyPlusCore.Models.MedicalOperationSection;
 
-// Mapped by MappingProfile; no job uses them yet.
+// Mapped by MappingProfile; no endpoint uses them yet.
 public class MedicalOperationViewModel { }
 public class MedicalOperationTypeViewModel { }
 
 /// <summary>
 /// The members that MappingProfile leaves unset on a sheet's page model: the parent operation, the
-/// followup rows, the ids of deleted followups and the patient's files. No job uses it yet.
+/// followup rows, the ids of deleted followups and the patient's files. No endpoint uses it yet.
 /// </summary>
 public class MedicalOperationPageModel<TFollowup>
 {

@@ -1,5 +1,5 @@
 namespace HealthyPlusCore.Models.OperationSection;
 
-// Mapped by MappingProfile; no job uses them yet.
+// Mapped by MappingProfile; no endpoint uses them yet.
 public class OperationViewModel { }
 public class OperationCategoryViewModel { }

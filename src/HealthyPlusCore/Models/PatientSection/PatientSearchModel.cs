@@ -14,5 +14,5 @@ public class PatientSummaryViewModel
     public DateTime? LastOperationDate { get; set; }
 }
 
-// Mapped by MappingProfile; no job uses it yet.
+// Mapped by MappingProfile; no endpoint uses it yet.
 public class PatientFileViewModel { }

@@ -1,5 +1,5 @@
 namespace HealthyPlusModel.MedicalOperationSection.AntenatalSection;
 
-// Mapped by MappingProfile; no job stores them yet.
+// Mapped by MappingProfile; no endpoint stores them yet.
 public class MP_AntenatalCare { }
 public class MP_AntenatalCareVisit { }

@@ -8,6 +8,6 @@ public class MP_Laser : UserOperationEntity
     public string Notes { get; set; }
 }
 
-// Mapped by MappingProfile; no job stores them yet.
+// Mapped by MappingProfile; no endpoint stores them yet.
 public class MP_CosmeticProcedure { }
 public class MP_CosmeticProcedureFollowup { }

@@ -1,5 +1,5 @@
 namespace HealthyPlusModel.MedicalOperationSection.DietSection;
 
-// Mapped by MappingProfile; no job stores them yet.
+// Mapped by MappingProfile; no endpoint stores them yet.
 public class MP_DietHistory : MedicalOperationSheet { }
 public class MP_DietHistoryFollowup : MedicalOperationSheet { }

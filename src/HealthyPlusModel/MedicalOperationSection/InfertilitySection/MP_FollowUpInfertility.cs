@@ -1,6 +1,6 @@
 namespace HealthyPlusModel.MedicalOperationSection.InfertilitySection;
 
-// Mapped by MappingProfile; no job stores them yet.
+// Mapped by MappingProfile; no endpoint stores them yet.
 public class MP_FollowUpInfertility : MedicalOperationSheet { }
 public class MP_InfertilitySheet : MedicalOperationSheet { }
 public class MP_InfertilitySheetFolliculometry : MedicalOperationSheet { }

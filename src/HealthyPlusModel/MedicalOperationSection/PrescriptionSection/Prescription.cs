@@ -1,4 +1,4 @@
 namespace HealthyPlusModel.MedicalOperationSection.PrescriptionSection;
 
-// Mapped by MappingProfile; no job stores it yet.
+// Mapped by MappingProfile; no endpoint stores it yet.
 public class Prescription { }

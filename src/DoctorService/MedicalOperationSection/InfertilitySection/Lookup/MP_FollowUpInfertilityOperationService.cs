@@ -1,6 +1,6 @@
 namespace DoctorService.MedicalOperationSection.InfertilitySection.Lookup;
 
-// Registered by AddDIService; no job calls them yet, so they hold no member.
+// Registered by AddDIService; no endpoint calls them yet, so they hold no member.
 public interface IMP_FollowUpInfertilityOperationService { }
 public class MP_FollowUpInfertilityOperationService : IMP_FollowUpInfertilityOperationService { }
 public interface IMP_FollowUpInfertilityTransferTypeService { }

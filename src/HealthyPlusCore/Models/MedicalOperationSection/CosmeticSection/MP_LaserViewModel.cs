@@ -11,6 +11,6 @@ public class MP_LaserViewModel
 
 public class MP_LaserPageModel : MP_LaserViewModel { }
 
-// Mapped by MappingProfile; no job uses them yet.
+// Mapped by MappingProfile; no endpoint uses them yet.
 public class MP_CosmeticProcedureViewModel { }
 public class CosmeticProcedureFollowupViewModel { }
